@@ -2,7 +2,6 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-    using DorsaVia.Utils;
 
 
 	public class AboutForm : System.Windows.Forms.Form {

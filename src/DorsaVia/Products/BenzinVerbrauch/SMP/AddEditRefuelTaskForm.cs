@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 
 namespace DorsaVia.Products.BenzinVerbrauch.SMP
 {

@@ -1031,6 +1031,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
       DorsaVia.Products.BenzinVerbrauch.SMP.FilterForm filter = new FilterForm(car);
       filter.ShowDialog();
       filter.Dispose();
+      // The figures and the "*Filter" mark follow the filter that the dialog saved.
+      this.Refresh();
     }
 
     /// <summary>
