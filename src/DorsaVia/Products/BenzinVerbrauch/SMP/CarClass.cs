@@ -131,8 +131,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			{
 				if (this.isstartfiltered || this.isendfiltered)
 				{
-					// rtid refers to the filtered view. Only the full list is changed, and the
-					// filtered view is not rebuilt here.
+					// rtid refers to the filtered view. The entry is removed from the full list,
+					// and the filtered view is rebuilt from it.
 					RefuelTaskClass rt = (RefuelTaskClass)RefuelTasks[rtid];
 					for (int i = 0; i < this.refueltasks.Count; i++)
 					{
@@ -142,6 +142,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 							i = this.refueltasks.Count;
 						}
 					}
+					this.FilterRefuelTasks();
 				}
 				else
 				{

@@ -171,17 +171,16 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                         stream.WriteLine(txt);
                      }
 
-                     // Filter lines are written after the car's refuel lines and carry the raw car
-                     // name. They are not run through PrepareForSave, so a name containing a quote
-                     // or semicolon splits differently on load.
+                     // Filter lines are written after the car's refuel lines, so the car exists when
+                     // they are loaded.
                      if(cc.isstartfiltered==true)
                      {
-                        txt="'CARSTARTFILTER';'"+cc.name+"';'"+cc.filterstart.ToShortDateString()+"'";
+                        txt="'CARSTARTFILTER';'"+PrepareForSave(cc.name)+"';'"+cc.filterstart.ToShortDateString()+"'";
                         stream.WriteLine(txt);
                      }
                      if(cc.isendfiltered==true)
                      {
-                        txt="'CARENDFILTER';'"+cc.name+"';'"+cc.filterend.ToShortDateString()+"'";
+                        txt="'CARENDFILTER';'"+PrepareForSave(cc.name)+"';'"+cc.filterend.ToShortDateString()+"'";
                         stream.WriteLine(txt);
                      }
                   }
@@ -288,13 +287,11 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                         string sign=PrepareFromLoad(cols[2].Trim('\''));
                         string km=PrepareFromLoad(cols[3].Trim('\''));
                         string notes=PrepareFromLoad(cols[4].Trim('\''));
-                        // The created value is read but not passed to AddCar, so cars get whatever
-                        // creation value the four-argument CarClass constructor gives them.
                         string created=PrepareFromLoad(cols[5].Trim('\''));
                         // Cars must come before their REFUELTASK and filter lines, because those
                         // lines look up the car by name and are silently dropped if it is not
                         // found yet.
-                        DataManagerClass.AddCar(name,sign,DataManagerClass.parseFloatValue(km),notes);
+                        DataManagerClass.AddCar(name,sign,DataManagerClass.parseFloatValue(km),notes,created);
                         break;
                      case "CARSTARTFILTER":
                         string fname=PrepareFromLoad(cols[1].Trim('\''));
@@ -566,12 +563,11 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 						else
 							text+=ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvseparator;
 
-						// The header names a notes column, but no notes value is written in the
-						// rows.
 						if(rtc.full)
-							text+=ConfigManagerClass.exportcsvencloser+LanguageManagerClass.GetText("Yes")+ConfigManagerClass.exportcsvencloser;
+							text+=ConfigManagerClass.exportcsvencloser+LanguageManagerClass.GetText("Yes")+ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvseparator;
 						else
-							text+=ConfigManagerClass.exportcsvencloser+LanguageManagerClass.GetText("No")+ConfigManagerClass.exportcsvencloser;
+							text+=ConfigManagerClass.exportcsvencloser+LanguageManagerClass.GetText("No")+ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvseparator;
+						text+=ConfigManagerClass.exportcsvencloser+rtc.notes+ConfigManagerClass.exportcsvencloser;
 
 						stream.WriteLine(text);
 						text="";

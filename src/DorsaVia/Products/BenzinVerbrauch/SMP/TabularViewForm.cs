@@ -100,7 +100,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				item.SubItems.Add(DateTime.Parse(((RefuelTaskClass)aList[i]).date).ToString("d"));
 				item.SubItems.Add(((RefuelTaskClass)aList[i]).km.ToString("0.0")+" "+ConfigManagerClass.routeunit);
 				item.SubItems.Add(((RefuelTaskClass)aList[i]).liters.ToString("0.00")+" "+ConfigManagerClass.fuelunit);
-				item.SubItems.Add(diff+" km");
+				item.SubItems.Add(diff+" "+ConfigManagerClass.routeunit);
 				item.SubItems.Add(((RefuelTaskClass)aList[i]).costs.ToString("0.000")+" "+ConfigManagerClass.currency);
 				// Unit price times amount, e.g. 1.459 × 40 = 58.36.
 				float cost = ((RefuelTaskClass)aList[i]).costs * ((RefuelTaskClass)aList[i]).liters;
