@@ -37,6 +37,11 @@ public abstract class AppTest : IDisposable
 
 	public void Dispose()
 	{
+		foreach (Timer t in scripts) t.Dispose();
+		scripts.Clear();
+		// Takes the quit message of an Application.Exit off the queue, so the next test's
+		// dialogs run their loops.
+		Application.DoEvents();
 		SetRegistered(false);
 		Directory.Delete(dir, true);
 	}
@@ -90,9 +95,10 @@ public abstract class AppTest : IDisposable
 	/// <summary>
 	/// Starts a WinForms timer that hands each form shown from now on, in turn, to the next
 	/// step. A step that is still waiting after ten seconds closes the open dialogs, so that a
-	/// missing or extra dialog fails the test instead of hanging it.
+	/// missing or extra dialog fails the test instead of hanging it. The timer ends with the
+	/// test at the latest.
 	/// </summary>
-	protected static void Script(params Action<Form>[] steps)
+	protected static Timer Script(params Action<Form>[] steps)
 	{
 		List<Form> handled = new List<Form>();
 		foreach (Form f in Application.OpenForms) handled.Add(f);
@@ -119,7 +125,11 @@ public abstract class AppTest : IDisposable
 			}
 		};
 		timer.Start();
+		scripts.Add(timer);
+		return timer;
 	}
+
+	static readonly List<Timer> scripts = new List<Timer>();
 
 	/// <summary>Shows form modally, runs act on it once it is up, then closes it.</summary>
 	protected static void WhileShown(Form form, Action act)

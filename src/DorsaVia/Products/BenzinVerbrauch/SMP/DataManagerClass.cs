@@ -257,6 +257,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                   else
                   {
                      sr.Close();
+                     isloading=false;
                      if(dbfile.CompareTo(oldhomepath+olddbfile)<0)
                         return RestoreAllData(oldhomepath+olddbfile);
                      return false;
@@ -265,6 +266,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                else
                {
                   sr.Close();
+                  isloading=false;
                   if(dbfile.CompareTo(oldhomepath+olddbfile)<0) return RestoreAllData(oldhomepath+olddbfile);
                   return false;
                }
