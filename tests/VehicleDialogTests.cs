@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DorsaVia.Products.BenzinVerbrauch.SMP;
 using Xunit;
@@ -48,6 +49,32 @@ public class VehicleDialogTests : AppTest
 		Assert.Equal(2, DataManagerClass.GetRefuelTasks("Polo").Count);
 		Assert.Equal(250.5f, DataManagerClass.GetCarClass("Polo").startkm);
 		Assert.Equal(new[] { "Polo" }, DataManagerClass.GetCars());
+	}
+
+	[Fact]
+	public void RenamingAndDeletingWhileTheMainFormIsShownKeepsItOpen()
+	{
+		AddCar("Golf", 0);
+		AddCar("Polo", 0);
+		BenzinVerbrauchSMP main = MainForm();
+		main.Show();
+		ComboBox list = Get<ComboBox>(main, "vehicles_combobox");
+		list.SelectedItem = "Polo";
+		Script(dialog =>
+		{
+			Type(dialog, "name_textbox", "Polo GTI");
+			Click(dialog, "menuItem1");
+		});
+		Click(main, "menuItem5");
+
+		List<string> shown = new List<string>();
+		list.SelectedItem = "Golf";
+		Script(Box(DialogResult.Yes, shown), Box(DialogResult.OK, shown));
+		Click(main, "menuItem6");
+
+		Assert.True(main.Visible);
+		Assert.Equal(new object[] { "Polo GTI" }, list.Items.Cast<object>());
+		main.Close();
 	}
 
 	[Fact]

@@ -134,8 +134,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
             }
 
             // The handler is called directly, with a null sender, to refill the plate and notes
-            // for the current selection. It does nothing when no vehicle is selected, so the
-            // placeholders from LocalizeForm stay.
+            // for the current selection. It does nothing when no vehicle is selected, or when the
+            // selected name no longer names one, so the placeholders from LocalizeForm stay.
             this.vehicles_combobox_SelectedIndexChanged(null, EventArgs.Empty);
             base.Refresh();
         }
@@ -682,13 +682,16 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 
 		/// <summary>
 		/// This fills the plate and notes for the selected vehicle, looked up by its display
-		/// string. With no selection it leaves both labels unchanged.
+		/// string. With no selection, or a name that no longer names a vehicle (renamed or
+		/// deleted while the list is not yet rebuilt), it leaves both labels unchanged.
 		/// </summary>
 		private void vehicles_combobox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (this.vehicles_combobox.SelectedItem != null)
 			{
 				CarClass theCar = DataManagerClass.GetCarClass((string)this.vehicles_combobox.SelectedItem);
+				if (theCar == null)
+					return;
 				this.tag_label.Text = theCar.sign;
 				// Notes made only of whitespace count as empty and show the "no notes" text
 				// instead.
