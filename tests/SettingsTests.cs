@@ -7,6 +7,9 @@ public class SettingsTests : AppTest
 	[Fact]
 	public void SavedSettingsAreWrittenAndReadBack()
 	{
+		ConfigManagerClass.lang = "DE";
+		ConfigManagerClass.reginfo = "Jane Doe";
+		ConfigManagerClass.regcode = "12345";
 		SettingsForm form = new SettingsForm();
 		Type(form, "currency_textbox", " USD ");
 		Type(form, "tankeinheit_textbox", "gal");
@@ -15,13 +18,15 @@ public class SettingsTests : AppTest
 		Assert.Equal("USD", ConfigManagerClass.currency);
 		Assert.True(File.Exists(Path.Combine(dir, "BenzinVerbrauchSMP.cfg")));
 
-		ConfigManagerClass.currency = "EUR";
-		ConfigManagerClass.fuelunit = "Liter";
-		ConfigManagerClass.routeunit = "km";
-		ConfigManagerClass.LoadConfigData();
+		// Two starts: the first one must leave the file for the second.
+		for (int start = 0; start < 2; start++)
+		{
+			DefaultConfig();
+			ConfigManagerClass.LoadConfigData();
 
-		Assert.Equal(new[] { "USD", "gal", "mi", ";" }, new[] { ConfigManagerClass.currency, ConfigManagerClass.fuelunit, ConfigManagerClass.routeunit, ConfigManagerClass.exportcsvseparator });
-		Assert.False(ConfigManagerClass.IsRegistered);
+			Assert.Equal(new[] { "DE", "USD", "gal", "mi", ";", "Jane Doe", "12345" }, new[] { ConfigManagerClass.lang, ConfigManagerClass.currency, ConfigManagerClass.fuelunit, ConfigManagerClass.routeunit, ConfigManagerClass.exportcsvseparator, ConfigManagerClass.reginfo, ConfigManagerClass.regcode });
+			Assert.False(ConfigManagerClass.IsRegistered);
+		}
 	}
 
 	[Fact]

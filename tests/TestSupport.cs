@@ -25,14 +25,20 @@ public abstract class AppTest : IDisposable
 		LanguageManagerClass.LoadLocalizations();
 		DataManagerClass.homepath = dir + "/";
 		typeof(ConfigManagerClass).GetField("homepath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, dir + "/");
+		DefaultConfig();
+		SetRegistered(false);
+		DataManagerClass.LoadAllData();
+	}
+
+	/// <summary>The settings as a fresh start has them, before the config file is read.</summary>
+	protected static void DefaultConfig()
+	{
 		ConfigManagerClass.lang = "EN";
 		ConfigManagerClass.currency = "EUR";
 		ConfigManagerClass.fuelunit = "Liter";
 		ConfigManagerClass.routeunit = "km";
 		ConfigManagerClass.reginfo = "-";
 		ConfigManagerClass.regcode = "-";
-		SetRegistered(false);
-		DataManagerClass.LoadAllData();
 	}
 
 	public void Dispose()

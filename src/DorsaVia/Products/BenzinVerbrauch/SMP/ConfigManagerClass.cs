@@ -139,6 +139,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				// the file.
 				reader.XmlResolver=null;
 				string nname="-";
+				string code=null;
 				while(reader.Read())
 				{
 					// Text nodes are tied to the element name seen on the previous Read, so each
@@ -163,9 +164,10 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 								reginfo=reader.Value.Trim();
 								break;
 							case "regcode":
-								// The regcode must come after reginfo in the file, because
-								// validation uses the current reginfo.
-								ConfigManagerClass.SetRegistrationCode(reader.Value);
+								// The regcode is checked once the reader is closed: validation
+								// uses the reginfo read from the file, and SetRegistrationCode
+								// saves to the file that the reader still holds.
+								code=reader.Value;
 								break;
 							case "cplenterprefered":
 								if(reader.Value.CompareTo("1")==0)
@@ -184,6 +186,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 					nname=reader.Name;
 				}
 				reader.Close();
+				if(code!=null)
+					ConfigManagerClass.SetRegistrationCode(code);
 			}
 			catch(Exception e)
 			{  }
