@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using DorsaVia.Products.BenzinVerbrauch.SMP;
 using Xunit;
@@ -69,6 +70,34 @@ public class DataTests : AppTest
 		Assert.Equal(new[] { "Golf" }, DataManagerClass.GetCars());
 		Assert.Single(DataManagerClass.GetRefuelTasks("Golf"));
 		Assert.Equal(File.ReadAllText(backup), File.ReadAllText(DataFile));
+
+		// A broken backup is refused and leaves the vehicles as they were.
+		File.WriteAllLines(backup, new[] { "'DorsaVia BenzinVerbrauch';'1';'9'", "'CAR';'Polo';'';'0';'';'now'", "'CAR';'Up';'';'many';'';'now'" });
+		Assert.False(DataManagerClass.RestoreAllData(backup));
+		Assert.Equal(new[] { "Golf" }, DataManagerClass.GetCars());
+		Assert.Single(DataManagerClass.GetRefuelTasks("Golf"));
+	}
+
+	[Fact]
+	public void WithoutADataFileTheOldOneBesideTheProgramIsTakenOver()
+	{
+		Register();
+		FieldInfo old = typeof(DataManagerClass).GetField("oldhomepath", BindingFlags.NonPublic | BindingFlags.Static);
+		object oldhomepath = old.GetValue(null);
+		Directory.CreateDirectory(Path.Combine(dir, "program"));
+		old.SetValue(null, Path.Combine(dir, "program") + "/");
+		try
+		{
+			File.WriteAllLines(Path.Combine(dir, "program", "BenzinVerbrauch.db"), new[] { "'DorsaVia BenzinVerbrauch';'1';'9'", "'CAR';'Golf';'';'0';'';'now'" });
+
+			Assert.True(DataManagerClass.LoadAllData());
+			Assert.Equal(new[] { "Golf" }, DataManagerClass.GetCars());
+			Assert.Contains("'CAR';'Golf'", File.ReadAllText(DataFile));
+		}
+		finally
+		{
+			old.SetValue(null, oldhomepath);
+		}
 	}
 
 	[Fact]

@@ -35,6 +35,8 @@ public class RefuelTests : AppTest
 	public void RecordingStoresThePricePerLitreNewestFirst()
 	{
 		AddCar("Golf", 0);
+		// A date filter that takes both in shows them as soon as they are recorded.
+		DataManagerClass.GetCarClass("Golf").SetStartFilter(new DateTime(DateTime.Now.Year, 1, 1));
 		Assert.Empty(Record(new AddEditRefuelTaskForm("Golf"), "10", "1", "500", "40", "60"));
 		Assert.Empty(Record(new AddEditRefuelTaskForm("Golf"), "20", "3", "1000", "30,5", "45.75"));
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using DorsaVia.Products.BenzinVerbrauch.SMP;
 using Xunit;
@@ -50,6 +51,13 @@ public class ViewTests : AppTest
 		Assert.Equal(x, image.xvalues);
 		Assert.Equal(y.Length, image.yvalues.Length);
 		for (int i = 0; i < y.Length; i++) Assert.Equal(y[i], image.yvalues[i], 3);
+
+		// The light grey lines mark the highest and lowest value, also where they are one.
+		Bitmap painted = new Bitmap(image.Width, image.Height);
+		image.DrawToBitmap(painted, new Rectangle(0, 0, image.Width, image.Height));
+		int grey = 0;
+		for (int row = 0; row < painted.Height; row++) if (painted.GetPixel(painted.Width - 1, row).ToArgb() == Color.LightGray.ToArgb()) grey++;
+		Assert.InRange(grey, 1, 2);
 	}
 
 	[Fact]

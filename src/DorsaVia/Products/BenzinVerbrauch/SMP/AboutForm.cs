@@ -84,6 +84,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
        
             System.Drawing.Image bg = LanguageManagerClass.GetMainBGImage();
             e.Graphics.DrawImage(bg,0,0);    
+            bg.Dispose();
         
             
         }

@@ -90,6 +90,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			else background = new System.Drawing.Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("DorsaVia.Products.BenzinVerbrauch.SMP._graphics.stdbg.gif"));
 
 			e.Graphics.DrawImage(background, 0, 0);
+			background.Dispose();
 		}
 
 		/// <summary>

@@ -239,6 +239,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				img = new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("DorsaVia.Products.BenzinVerbrauch.SMP._graphics.stdbg.gif"));
 
 			e.Graphics.DrawImage( img, 0,0 );		
+			img.Dispose();
 		}
 
 
@@ -1059,6 +1060,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 					float v_km = DataManagerClass.parseFloatValue(this.tachostand_textbox.Text);
 					float v_liters = DataManagerClass.parseFloatValue(this.tankmenge_textbox.Text);
 					float v_costs = DataManagerClass.parseFloatValue(this.tankkosten_textbox.Text);
+					// The price per litre divides by the litres, so zero litres count as no number.
+					if (v_liters == 0) throw new FormatException();
 
 					if (rtid > -1)
 						DataManagerClass.EditRefuelTask(car, rtid, v_km, v_liters, v_costs / v_liters, datetime.ToShortDateString(), notiz_textbox.Text, vollgetankt_checkbox.Checked);

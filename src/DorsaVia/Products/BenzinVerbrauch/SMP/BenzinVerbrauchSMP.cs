@@ -150,6 +150,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
         {
             Image bgImg = LanguageManagerClass.GetMainBGImage();
             e.Graphics.DrawImage(bgImg, 0, 0);
+            bgImg.Dispose();
         }
         #endregion
 
@@ -157,8 +158,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
         /// <summary>
         /// This rebuilds the list from the data manager after any add, edit or delete. When cars
         /// exist, the first one is selected again, so the earlier selection is not kept. With no
-        /// cars, nothing is selected, and every command that needs a vehicle shows the hint
-        /// instead.
+        /// cars, nothing is selected, the plate and notes show their placeholders again, and every
+        /// command that needs a vehicle shows the hint instead.
         /// </summary>
         private void FillWithData()
         {
@@ -171,6 +172,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
             // comes first.
             if (allCars.Length > 0)
                 this.vehicles_combobox.SelectedIndex = 0;
+            else
+                this.LocalizeForm();
         }
         #endregion
 

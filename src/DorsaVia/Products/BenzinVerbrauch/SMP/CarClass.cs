@@ -329,8 +329,10 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			string currdate = DateTime.Now.ToString();
 			this.refueltasks.Add(new RefuelTaskClass(currdate, km, liters, costs, notes, full));
 			// While DataManagerClass.isloading is set, entries stay in insertion order until
-			// SortRefuelTasks is called.
+			// SortRefuelTasks is called. Under a date filter the filtered view is rebuilt, so it
+			// takes the new entry in.
 			if (!DataManagerClass.isloading) this.SortRefuelTasks();
+			if (this.isstartfiltered || this.isendfiltered) this.FilterRefuelTasks();
 		}
 		/// <summary>
 		/// add a refuel task with current date (without notes)
@@ -340,6 +342,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			string currdate = DateTime.Now.ToString();
 			this.refueltasks.Add(new RefuelTaskClass(currdate, km, liters, costs, "", full));
 			if (!DataManagerClass.isloading) this.SortRefuelTasks();
+			if (this.isstartfiltered || this.isendfiltered) this.FilterRefuelTasks();
 		}
 		/// <summary>
 		/// add a refuel task with given date (from loading)
@@ -348,6 +351,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		{
 			this.refueltasks.Add(new RefuelTaskClass(date, km, liters, costs, notes, full));
 			if (!DataManagerClass.isloading) this.SortRefuelTasks();
+			if (this.isstartfiltered || this.isendfiltered) this.FilterRefuelTasks();
 		}
 		#endregion
 		#region other methods

@@ -112,12 +112,13 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// <summary>
 		/// Loads from the given path, then restores the normal location and saves at once, so the
 		/// restored records replace the normal data file. The save runs only when the load
-		/// succeeded.
+		/// succeeded; a failed load puts back the vehicles that were there before.
 		/// </summary>
 		public static bool RestoreAllData(string fromfile)
 		{
 			string oldhpath=homepath;
 			string olddbfile=dbfile;
+			ArrayList oldcars=cars;
 			homepath="";
 			dbfile=fromfile;
 
@@ -127,6 +128,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			dbfile=olddbfile;
 
 			if(b) DataManagerClass.SaveAllData();
+			else cars=oldcars;
 
 			return b;
 		}
@@ -141,11 +143,12 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
          if(ConfigManagerClass.IsRegistered)
          {
             string txt="";
+            System.IO.StreamWriter stream=null;
             try
             {
                if(!isloading)
                {   
-                  System.IO.StreamWriter stream=new System.IO.StreamWriter(homepath+dbfile);
+                  stream=new System.IO.StreamWriter(homepath+dbfile);
                   // Header line that LoadAllData checks through its first field. Each record is
                   // one line of quoted fields separated by semicolons.
                   txt="'DorsaVia BenzinVerbrauch';'1';'9'";
@@ -188,7 +191,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                }
             }
             catch(Exception e)
-            { return false; }
+            { try { if(stream!=null) stream.Close(); } catch(Exception) {} return false; }
          }
          return true;
 		}
@@ -233,6 +236,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
             LoadingSplashForm lsf=new LoadingSplashForm();
             lsf.progressbar.Minimum=0;
             int actualsize=0;
+            System.IO.StreamReader sr=null;
             try
             {
                try
@@ -241,11 +245,11 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                   size=f.Length;
                   f.Close();
                }
-               catch(Exception e) { if(dbfile.CompareTo(oldhomepath+olddbfile)<0) return RestoreAllData(oldhomepath+olddbfile); }
+               catch(Exception e) { if(dbfile.CompareTo(oldhomepath+olddbfile)!=0) { lsf.Dispose(); return RestoreAllData(oldhomepath+olddbfile); } }
 
                lsf.progressbar.Maximum=(int)size;
 						
-               System.IO.StreamReader sr=new System.IO.StreamReader(homepath+dbfile);
+               sr=new System.IO.StreamReader(homepath+dbfile);
                string sep=";";
                string[] cols=null;
                string txt=sr.ReadLine();
@@ -257,8 +261,9 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                   else
                   {
                      sr.Close();
+                     lsf.Dispose();
                      isloading=false;
-                     if(dbfile.CompareTo(oldhomepath+olddbfile)<0)
+                     if(dbfile.CompareTo(oldhomepath+olddbfile)!=0)
                         return RestoreAllData(oldhomepath+olddbfile);
                      return false;
                   }
@@ -266,8 +271,9 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                else
                {
                   sr.Close();
+                  lsf.Dispose();
                   isloading=false;
-                  if(dbfile.CompareTo(oldhomepath+olddbfile)<0) return RestoreAllData(oldhomepath+olddbfile);
+                  if(dbfile.CompareTo(oldhomepath+olddbfile)!=0) return RestoreAllData(oldhomepath+olddbfile);
                   return false;
                }
                lsf.Show();
@@ -340,6 +346,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
             }
             catch(Exception ee)
             {
+               if(sr!=null) sr.Close();
                isloading=false;
                lsf.Dispose();
                valid=false;

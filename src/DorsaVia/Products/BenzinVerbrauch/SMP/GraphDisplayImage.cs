@@ -71,9 +71,11 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			realmaxy = maxy;
 			realminy = miny;
 			// Pads the y range by 10% so the extreme points are not drawn on the edge. miny uses
-			// the already-padded maxy, so its pad is 11%: a range of 10..20 becomes 9..21.
+			// the already-padded maxy, so its pad is 11%: a range of 10..20 becomes 9..21. Equal
+			// values, one point or none span 1 above and below, so they are drawn in the middle.
 			maxy = maxy + ((maxy-miny)*0.1F);
 			miny = miny - ((maxy-miny)*0.1F);
+			if (maxy == miny) { maxy = maxy + 1; miny = miny - 1; }
 
 			if (drawborder) ursprungx = 1; else ursprungx = 0;
 			if (drawborder) ursprungy = this.Height-2; else ursprungy = this.Height-1;
@@ -89,7 +91,6 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		}
 
 		private int ConvertYValue(float val) {
-			// If every y value is equal, maxy equals miny and this divides by zero.
 			int y = ursprungy - (int)(((val-miny) * maxscreeny) / (maxy-miny));
 			return y;
 		}
@@ -107,10 +108,13 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				int fontsize = 25;
 				// Shrinks the font one point at a time until a label line is no taller than 8% of
 				// the control. For example, at a height of 170 the limit is 13 pixels.
-				SizeF ss = screengraph.MeasureString(""+maxy,new Font("Arial",fontsize,FontStyle.Regular));
+				Font font = new Font("Arial",fontsize,FontStyle.Regular);
+				SizeF ss = screengraph.MeasureString(""+maxy,font);
 				while (ss.Height > ((int)(this.Height*0.08))) {
 					fontsize--;	
-					ss = screengraph.MeasureString(""+maxy,new Font("Arial",fontsize,FontStyle.Regular));
+					font.Dispose();
+					font = new Font("Arial",fontsize,FontStyle.Regular);
+					ss = screengraph.MeasureString(""+maxy,font);
 				}
 				// Leaves a 5-pixel margin for the axes. This must come after CalculateMinMaxValues
 				// and before any ConvertXValue or ConvertYValue call.
@@ -124,11 +128,12 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 
 				screengraph.DrawLine(new Pen(Color.LightGray),2,ConvertYValue(realmaxy),this.Width,ConvertYValue(realmaxy));
 				screengraph.DrawLine(new Pen(Color.LightGray),2,ConvertYValue(realminy),this.Width,ConvertYValue(realminy));
-				screengraph.DrawString(""+realmaxy+" "+yunit,new Font("Arial",fontsize,FontStyle.Regular),
+				screengraph.DrawString(""+realmaxy+" "+yunit,font,
 					new System.Drawing.SolidBrush(Color.Black),7,ConvertYValue(realmaxy)-ss.Height);
 
-				screengraph.DrawString(""+realminy+" "+yunit,new Font("Arial",fontsize,FontStyle.Regular),
+				screengraph.DrawString(""+realminy+" "+yunit,font,
 					new System.Drawing.SolidBrush(Color.Black),7,ConvertYValue(realminy)+1);			
+				font.Dispose();
 			}
 
 			// Connects consecutive points. Fewer than two points draws no line.

@@ -28,8 +28,9 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			langDE = new ArrayList();
 			langFR = new ArrayList();
 			langNL = new ArrayList();
+			StreamReader stream = null;
 			try  {
-				StreamReader stream = new StreamReader(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("DorsaVia.Products.BenzinVerbrauch.SMP.localizations.csv"), System.Text.Encoding.Default);
+				stream = new StreamReader(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("DorsaVia.Products.BenzinVerbrauch.SMP.localizations.csv"), System.Text.Encoding.Default);
 				string line = null;
 				string delimStr = ";";
 				char [] delimiter = delimStr.ToCharArray();
@@ -43,6 +44,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				}
 				stream.Close();
 			} catch (Exception ex) {
+				if (stream != null) stream.Close();
 				System.Windows.Forms.MessageBox.Show("Error loading localization! Please contact us at www.dorsavia.example!\n"+ex.ToString());	
 				nofehler = false;			
 			}

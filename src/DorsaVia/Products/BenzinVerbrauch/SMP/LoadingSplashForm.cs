@@ -24,19 +24,22 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 
 		/// <summary>
 		/// Painting the background fills it with the form colour and then draws the
-		/// language-specific logo at the origin. The logo is a new Bitmap on every paint and is
-		/// never disposed.
+		/// language-specific logo at the origin. The logo and the brush are made on every paint
+		/// and disposed after it.
 		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{			
 			Image logo = null;
 			logo = LanguageManagerClass.GetMainBGImage();
-			e.Graphics.FillRectangle(new System.Drawing.SolidBrush(Color.FromArgb(200,225,225)),0,0,this.Width,this.Height);
+			System.Drawing.SolidBrush fill = new System.Drawing.SolidBrush(Color.FromArgb(200,225,225));
+			e.Graphics.FillRectangle(fill,0,0,this.Width,this.Height);
+			fill.Dispose();
 
 		
 			// DrawImage needs a non-null logo. GetMainBGImage returns a Bitmap on every path, or
 			// it throws if the resource is absent.
 			e.Graphics.DrawImage(logo,0,0);
+			logo.Dispose();
 		
 		}
 

@@ -85,6 +85,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
         bg = new System.Drawing.Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("DorsaVia.Products.BenzinVerbrauch.SMP._graphics.overview.gif"));
       
       e.Graphics.DrawImage(bg, 0, 0);
+      bg.Dispose();
     }
 
     /// <summary>

@@ -68,6 +68,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			// base.OnPaintBackground is not called, so the BackColor fill is not painted by this
 			// override. Only the image is drawn, at the top-left corner and at its own size.
 			e.Graphics.DrawImage(background, 0, 0);
+			background.Dispose();
 		}
 		/// <summary>
 		/// This is the layout for 240-pixel-wide screens. The rows are 49 px apart (75, 124, 173),
