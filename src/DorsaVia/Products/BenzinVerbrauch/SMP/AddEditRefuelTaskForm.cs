@@ -388,21 +388,21 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.day_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.day_cb.Location = new System.Drawing.Point(89, 28);
 			this.day_cb.Size = new System.Drawing.Size(129, 29);
-			this.day_cb.GotFocus += new System.EventHandler(this.comboBox1_GotFocus);
+			this.day_cb.GotFocus += new System.EventHandler(this.day_cb_GotFocus);
 			// 
 			// month_cb
 			// 
 			this.month_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.month_cb.Location = new System.Drawing.Point(89, 60);
 			this.month_cb.Size = new System.Drawing.Size(129, 29);
-			this.month_cb.GotFocus += new System.EventHandler(this.comboBox2_GotFocus);
+			this.month_cb.GotFocus += new System.EventHandler(this.month_cb_GotFocus);
 			// 
 			// year_cb
 			// 
 			this.year_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.year_cb.Location = new System.Drawing.Point(89, 92);
 			this.year_cb.Size = new System.Drawing.Size(129, 29);
-			this.year_cb.GotFocus += new System.EventHandler(this.comboBox3_GotFocus);
+			this.year_cb.GotFocus += new System.EventHandler(this.year_cb_GotFocus);
 			// 
 			// tankmenge_textbox
 			// 
@@ -423,7 +423,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.tankkosten_textbox.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular);
 			this.tankkosten_textbox.Location = new System.Drawing.Point(3, 253);
 			this.tankkosten_textbox.Size = new System.Drawing.Size(156, 27);
-			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.textBox4_GotFocus);
+			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.tankkosten_textbox_GotFocus);
 			// 
 			// notiz_textbox
 			// 
@@ -649,7 +649,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.tankkosten_textbox.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular);
 			this.tankkosten_textbox.Location = new System.Drawing.Point(7, 209);
 			this.tankkosten_textbox.Size = new System.Drawing.Size(93, 20);
-			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.textBox4_GotFocus);
+			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.tankkosten_textbox_GotFocus);
 			// 
 			// tankmenge_label
 			// 
@@ -670,21 +670,21 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.year_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.year_cb.Location = new System.Drawing.Point(89, 71);
 			this.year_cb.Size = new System.Drawing.Size(70, 21);
-			this.year_cb.GotFocus += new System.EventHandler(this.comboBox3_GotFocus);
+			this.year_cb.GotFocus += new System.EventHandler(this.year_cb_GotFocus);
 			// 
 			// month_cb
 			// 
 			this.month_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.month_cb.Location = new System.Drawing.Point(89, 48);
 			this.month_cb.Size = new System.Drawing.Size(70, 21);
-			this.month_cb.GotFocus += new System.EventHandler(this.comboBox2_GotFocus);
+			this.month_cb.GotFocus += new System.EventHandler(this.month_cb_GotFocus);
 			// 
 			// day_cb
 			// 
 			this.day_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.day_cb.Location = new System.Drawing.Point(89, 25);
 			this.day_cb.Size = new System.Drawing.Size(70, 21);
-			this.day_cb.GotFocus += new System.EventHandler(this.comboBox1_GotFocus);
+			this.day_cb.GotFocus += new System.EventHandler(this.day_cb_GotFocus);
 			// 
 			// year_label
 			// 
@@ -918,7 +918,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.tankkosten_textbox.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular);
 			this.tankkosten_textbox.Location = new System.Drawing.Point(7, 209);
 			this.tankkosten_textbox.Size = new System.Drawing.Size(93, 20);
-			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.textBox4_GotFocus);
+			this.tankkosten_textbox.GotFocus += new System.EventHandler(this.tankkosten_textbox_GotFocus);
 			this.tankkosten_textbox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tankkosten_textbox_KeyDown);
 			// 
 			// tankmenge_textbox
@@ -934,21 +934,21 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			this.year_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.year_cb.Location = new System.Drawing.Point(89, 71);
 			this.year_cb.Size = new System.Drawing.Size(70, 21);
-			this.year_cb.GotFocus += new System.EventHandler(this.comboBox3_GotFocus);
+			this.year_cb.GotFocus += new System.EventHandler(this.year_cb_GotFocus);
 			// 
 			// month_cb
 			// 
 			this.month_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.month_cb.Location = new System.Drawing.Point(89, 48);
 			this.month_cb.Size = new System.Drawing.Size(70, 21);
-			this.month_cb.GotFocus += new System.EventHandler(this.comboBox2_GotFocus);
+			this.month_cb.GotFocus += new System.EventHandler(this.month_cb_GotFocus);
 			// 
 			// day_cb
 			// 
 			this.day_cb.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular);
 			this.day_cb.Location = new System.Drawing.Point(89, 25);
 			this.day_cb.Size = new System.Drawing.Size(70, 21);
-			this.day_cb.GotFocus += new System.EventHandler(this.comboBox1_GotFocus);
+			this.day_cb.GotFocus += new System.EventHandler(this.day_cb_GotFocus);
 			// 
 			// scrollpanel
 			// 
@@ -970,7 +970,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// The label above each field is passed as the top, so the field and its caption become
 		/// visible together.
 		/// </summary>
-		private void textBox4_GotFocus(object sender, System.EventArgs e)
+		private void tankkosten_textbox_GotFocus(object sender, System.EventArgs e)
 		{
 			SetScrollPosition(this.tankkosten_label, sender);
 		}
@@ -1007,15 +1007,15 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// The date boxes pass zeit_label as their top, so the heading above all three boxes
 		/// scrolls into view with them.
 		/// </summary>
-		private void comboBox1_GotFocus(object sender, System.EventArgs e)
+		private void day_cb_GotFocus(object sender, System.EventArgs e)
 		{
 			SetScrollPosition(this.zeit_label, sender);
 		}
-		private void comboBox2_GotFocus(object sender, System.EventArgs e)
+		private void month_cb_GotFocus(object sender, System.EventArgs e)
 		{
 			SetScrollPosition(this.zeit_label, sender);
 		}
-		private void comboBox3_GotFocus(object sender, System.EventArgs e)
+		private void year_cb_GotFocus(object sender, System.EventArgs e)
 		{
 			SetScrollPosition(this.zeit_label, sender);
 		}

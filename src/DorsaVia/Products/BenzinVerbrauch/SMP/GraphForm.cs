@@ -95,9 +95,9 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// </summary>
 		private void graphtype_combobox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Consumption progression"))==0) LoadConsumtionGraphData();
+			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Consumption progression"))==0) LoadConsumptionGraphData();
 			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Fuelcosts per unit progression"))==0) LoadCPLGraphData();			
-			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Reached route per refuel task"))==0) LoadErreichteStreckeProTrankfuellungGraphData();
+			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Reached route per refuel task"))==0) LoadErreichteStreckeProTankfuellungGraphData();
 			if (((string)graphtype_combobox.SelectedItem).CompareTo(LanguageManagerClass.GetText("Fuelcosts per 100 lengthunits"))==0) LoadCostsPer100kmGraphData();
 		}
 
@@ -125,7 +125,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// full fills. The record's litres are divided by the distance between the two odometer
 		/// readings. For example, 45 litres over 600 gives 7.5 per 100.
 		/// </summary>
-		private void LoadConsumtionGraphData() {
+		private void LoadConsumptionGraphData() {
 			ArrayList rts = DataManagerClass.GetRefuelTasks(car);
 			ArrayList xv = new ArrayList();
 			ArrayList yv = new ArrayList();
@@ -159,7 +159,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// Distance is plotted for every adjacent pair of records, whether the fill was full or
 		/// not. n records give n-1 points.
 		/// </summary>
-		private void LoadErreichteStreckeProTrankfuellungGraphData() {
+		private void LoadErreichteStreckeProTankfuellungGraphData() {
 			ArrayList rts = DataManagerClass.GetRefuelTasks(car);
 			ArrayList xv = new ArrayList();
 			ArrayList yv = new ArrayList();
