@@ -96,13 +96,13 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
             if (e.KeyChar == (char)Keys.Escape)
             {
                 e.Handled = true;
-                System.Windows.Forms.DialogResult va_res = System.Windows.Forms.MessageBox.Show(LanguageManagerClass.GetText("Do you want to exit this program?"),
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(LanguageManagerClass.GetText("Do you want to exit this program?"),
                                                                                                 LanguageManagerClass.GetText("Question"),
                                                                                                 MessageBoxButtons.YesNo,
                                                                                                 MessageBoxIcon.Question,
                                                                                                 System.Windows.Forms.MessageBoxDefaultButton.Button2);
                 // Exit goes through the Exit menu handler, so data is saved on this path too.
-                if (va_res == System.Windows.Forms.DialogResult.Yes)
+                if (result == System.Windows.Forms.DialogResult.Yes)
                     this.menuItem11_Click(sender, e);
             }
         }

@@ -360,8 +360,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// </summary>
 		public float GetActualKilometers()
 		{
-			float ret = this.startkm;
-			return ret;
+			return this.startkm;
 		}
 		/// <summary>
 		/// Get the overall consumed kilometers of this car.
@@ -493,9 +492,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 						}
 						if (diff == 0)
 						{
-							float f1 = add.km;
-							float f2 = curr.km;
-							if (f1 > f2)
+							if (add.km > curr.km)
 							{
 								newlist.Insert(x, add);
 								isinserted = true;
@@ -510,7 +507,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			}
 			// The list is rebuilt and swapped in at the end, so index 0 always holds the newest
 			// entry and the last index holds the oldest.
-			this.refueltasks = (ArrayList)newlist.Clone();
+			this.refueltasks = newlist;
 		}
 		#endregion
 	}

@@ -138,7 +138,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				// Clearing XmlResolver stops the reader from resolving external resources named in
 				// the file.
 				reader.XmlResolver=null;
-				string nname="-";
+				string elementname="-";
 				string code=null;
 				while(reader.Read())
 				{
@@ -146,7 +146,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 					// value must directly follow its start tag.
 					if( reader.Value.Length != 0)
 					{
-						switch (nname)
+						switch (elementname)
 						{
 							case "currency":
 								currency=reader.Value.Trim();
@@ -183,7 +183,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 								break;
 						}
 					}
-					nname=reader.Name;
+					elementname=reader.Name;
 				}
 				reader.Close();
 				if(code!=null)

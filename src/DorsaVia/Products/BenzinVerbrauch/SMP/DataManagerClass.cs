@@ -58,8 +58,8 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		{
 			// Formats a known value with the current culture to find out whether it uses a point
 			// or a comma as the decimal separator.
-			string xx=1.1.ToString("0.0");
-			if(xx.IndexOf(".")>=0)
+			string formatted=1.1.ToString("0.0");
+			if(formatted.IndexOf(".")>=0)
 				return ".";
 			return ",";
 		}
@@ -70,23 +70,19 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			// Accepts either separator from the user or from the file. With a comma culture,
 			// "12.5" becomes "12,5" before parsing, so the same data reads back on devices with
 			// either setting.
-			string xx=1.1.ToString("0.0");
-			if(xx.IndexOf(".")>=0)
+			string formatted=1.1.ToString("0.0");
+			if(formatted.IndexOf(".")>=0)
 				val=val.Replace(",",".");
 			else
 				val=val.Replace(".",",");
 
-			// Any parse failure is rethrown as a FormatException. The -1 is never returned,
-			// because every parse either succeeds or throws.
-			float rst=-1;
+			// Any parse failure is rethrown as a FormatException.
 			try
 			{
-				rst=float.Parse(val);
+				return float.Parse(val);
 			}
 			catch(Exception e)
 			{ throw new FormatException(); }
-    
-			return rst;
 		}
 
 
@@ -156,21 +152,22 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
                   for(int i=0;i<cars.Count;i++)
                   {
                      CarClass cc=(CarClass)cars[i];
-                     txt="'CAR';'"+PrepareForSave(((CarClass)cars[i]).name)+"';'"+PrepareForSave(((CarClass)cars[i]).sign)
-                        +"';'"+PrepareForSave(((CarClass)cars[i]).startkm.ToString())+"';'"
-                        +PrepareForSave(((CarClass)cars[i]).notes)+"';'"
-                        +PrepareForSave(((CarClass)cars[i]).created)+"'";
+                     txt="'CAR';'"+PrepareForSave(cc.name)+"';'"+PrepareForSave(cc.sign)
+                        +"';'"+PrepareForSave(cc.startkm.ToString())+"';'"
+                        +PrepareForSave(cc.notes)+"';'"
+                        +PrepareForSave(cc.created)+"'";
                      stream.WriteLine(txt);
-                     for(int j=0;j<((CarClass)cars[i]).UnfilteredRefuelTasks.Count;j++)
+                     for(int j=0;j<cc.UnfilteredRefuelTasks.Count;j++)
                      {
-                        txt="'REFUELTASK';'"+PrepareForSave(((CarClass)cars[i]).name)+"';'"+
-                           PrepareForSave(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).date)+"';'"+
-                           PrepareForSave(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).km.ToString())+"';'"
-                           +PrepareForSave(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).liters.ToString())+"';'"
-                           +PrepareForSave(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).costs.ToString())+"';'";
-                        if(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).full) txt+="1';'";
+                        RefuelTaskClass rt=(RefuelTaskClass)cc.UnfilteredRefuelTasks[j];
+                        txt="'REFUELTASK';'"+PrepareForSave(cc.name)+"';'"+
+                           PrepareForSave(rt.date)+"';'"+
+                           PrepareForSave(rt.km.ToString())+"';'"
+                           +PrepareForSave(rt.liters.ToString())+"';'"
+                           +PrepareForSave(rt.costs.ToString())+"';'";
+                        if(rt.full) txt+="1';'";
                         else txt+="0';'";
-                        txt+=PrepareForSave(((RefuelTaskClass)((CarClass)cars[i]).UnfilteredRefuelTasks[j]).notes)+"'";
+                        txt+=PrepareForSave(rt.notes)+"'";
                         stream.WriteLine(txt);
                      }
 
@@ -547,7 +544,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 						if(i<cc.RefuelTasks.Count-1)
 							driven=rkm-((RefuelTaskClass)cc.RefuelTasks[i+1]).km;
 						else
-							driven=((RefuelTaskClass)cc.RefuelTasks[i]).km-GetCarClass(car).startkm;
+							driven=rkm-cc.startkm;
 
 						text+=ConfigManagerClass.exportcsvencloser+rtc.date+ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvseparator;
 						text+=ConfigManagerClass.exportcsvencloser+rtc.km+ConfigManagerClass.exportcsvencloser+ConfigManagerClass.exportcsvseparator;

@@ -109,7 +109,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			for(int i=0;i<rts.Count;i++) {
 				// Records arrive newest first, so x is reversed: the oldest record gets x = 0 and
 				// the newest gets Count-1.
-				xv.Add((float)((float)rts.Count-(float)i-1));
+				xv.Add((float)(rts.Count-i-1));
 				yv.Add(((RefuelTaskClass)rts[i]).costs);
 			}
 			gdi.xvalues = new float[xv.Count];
@@ -143,7 +143,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 						float km = lastkm - ((RefuelTaskClass)rts[i+1]).km;
 						float lpkm = (float)System.Math.Round(100.0F * ((RefuelTaskClass)rts[i]).liters / km, 1);
 						yv.Add(lpkm);
-						xv.Add((float)((float)rts.Count-(float)i-1));
+						xv.Add((float)(rts.Count-i-1));
 					}
 				}				
 			}
@@ -164,14 +164,12 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 			ArrayList xv = new ArrayList();
 			ArrayList yv = new ArrayList();
 			float lastkm = 0;
-			bool lastfull = false;
 			for(int i=0;i<rts.Count;i++) {				
-				lastfull = ((RefuelTaskClass)rts[i]).full;
 				lastkm = ((RefuelTaskClass)rts[i]).km;
 				if (i<rts.Count-1) {
 					float km = lastkm - ((RefuelTaskClass)rts[i+1]).km;										
 					yv.Add(km);
-					xv.Add((float)((float)rts.Count-(float)i-1));
+					xv.Add((float)(rts.Count-i-1));
 				}				
 			}
 			gdi.xvalues = new float[xv.Count];
@@ -201,7 +199,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 						float km = lastkm - ((RefuelTaskClass)rts[i+1]).km;
 						float lpkm = (float)System.Math.Round(100.0F * ((RefuelTaskClass)rts[i]).liters / km, 1);
 						yv.Add(lpkm*((RefuelTaskClass)rts[i+1]).costs);
-						xv.Add((float)((float)rts.Count-(float)i-1));
+						xv.Add((float)(rts.Count-i-1));
 					}
 				}				
 			}

@@ -29,8 +29,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{			
-			Image logo = null;
-			logo = LanguageManagerClass.GetMainBGImage();
+			Image logo = LanguageManagerClass.GetMainBGImage();
 			System.Drawing.SolidBrush fill = new System.Drawing.SolidBrush(Color.FromArgb(200,225,225));
 			e.Graphics.FillRectangle(fill,0,0,this.Width,this.Height);
 			fill.Dispose();

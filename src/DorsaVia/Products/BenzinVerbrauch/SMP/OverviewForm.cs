@@ -1029,7 +1029,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
     private void menuItem1_Click(object sender, System.EventArgs e) {
       // The filter dialog gets the same vehicle key that this screen uses for its DataManagerClass
       // queries.
-      DorsaVia.Products.BenzinVerbrauch.SMP.FilterForm filter = new FilterForm(car);
+      FilterForm filter = new FilterForm(car);
       filter.ShowDialog();
       filter.Dispose();
       // The figures and the "*Filter" mark follow the filter that the dialog saved.
@@ -1049,7 +1049,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
     /// filter dialog.
     /// </summary>
     private void menuItem7_Click(object sender, System.EventArgs e) {
-      DorsaVia.Products.BenzinVerbrauch.SMP.GraphForm graphics = new GraphForm(car);
+      GraphForm graphics = new GraphForm(car);
       graphics.ShowDialog();
       graphics.Dispose();
     }
@@ -1058,7 +1058,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
     /// Modal table view for the same vehicle, disposed after ShowDialog returns.
     /// </summary>
     private void menuItem6_Click(object sender, System.EventArgs e) {
-      DorsaVia.Products.BenzinVerbrauch.SMP.TabularViewForm tabular = new TabularViewForm(car);
+      TabularViewForm tabular = new TabularViewForm(car);
       tabular.ShowDialog();
       tabular.Dispose();
     }

@@ -115,7 +115,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 				{
 					if (((RefuelTaskClass)aList[i]).full)
 					{
-						consumption = Math.Round((double) (100 * ((RefuelTaskClass)aList[i]).liters / ((RefuelTaskClass)aList[i]).km), 1);
+						consumption = Math.Round(100 * ((RefuelTaskClass)aList[i]).liters / ((RefuelTaskClass)aList[i]).km, 1);
 						item.SubItems.Add(consumption.ToString("0.0")+" "+ConfigManagerClass.fuelunit);
 					}
 					else
@@ -128,7 +128,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 					if (i < aList.Count-1)
 						if (((RefuelTaskClass)aList[i+1]).full && full != false)
 						{
-							consumption = Math.Round((double) (100 * ((RefuelTaskClass)aList[i]).liters / diff), 1);
+							consumption = Math.Round(100 * ((RefuelTaskClass)aList[i]).liters / diff, 1);
 							item.SubItems.Add(consumption.ToString("0.0")+" "+ConfigManagerClass.fuelunit);
 						}
 						else
