@@ -69,7 +69,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP {
 			LocalizeForm();
 			// Overrides the "Version 1.0" placeholder set by both layout builders. This is the
 			// only place the version string is set.
-			version_label.Text = "Version 1.9";
+			version_label.Text = ConfigManagerClass.version;
 
 			
 		}

@@ -73,7 +73,7 @@ namespace DorsaVia.Products.BenzinVerbrauch.SMP
 
             // This replaces the version text set in both layout builders. The label shows this
             // value, not the builder's.
-            this.version_label.Text = "V1.9";
+            this.version_label.Text = "V" + ConfigManagerClass.versionchar + "." + ConfigManagerClass.minor;
 
             // When at least one vehicle exists, this sets SelectedIndex to 0. That raises
             // SelectedIndexChanged, which was subscribed in the builder, and fills the plate and
